@@ -89,7 +89,7 @@ public class LevelScene
         return lines.SkipWhile(line => line != "Level " + number).Skip(1).TakeWhile(line => line != "" && !line.StartsWith("Level ")).ToArray();
     }
 
-    static GameObject Hidden(string name)
+    internal static GameObject Hidden(string name)
     {
         GameObject gameObject = new GameObject(name);
         gameObject.SetActive(false);

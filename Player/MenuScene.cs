@@ -35,8 +35,9 @@ public class MenuScene
         worldsController.scrollTransform = Rect("Scroll");
         worldsController.worlds = new[] { Rect("WorldOne").gameObject, Rect("WorldTwo").gameObject };
         worldsController.worlds[1].GetComponent<RectTransform>().anchoredPosition = new Vector2(800, 0);
-        worldsController.starsCard = new[] { new GameObject("WorldTwoStarsCard") };
-        worldsController.playButtons = new[] { new GameObject("WorldTwoPlayButton") };
+        // A locked world shows its lock; its card and play button start hidden
+        worldsController.starsCard = new[] { LevelScene.Hidden("WorldTwoStarsCard") };
+        worldsController.playButtons = new[] { LevelScene.Hidden("WorldTwoPlayButton") };
         worldsController.lockInfo = new[] { new GameObject("WorldTwoLock") };
         worldsController.imageAnimator = new[] { new GameObject("WorldTwoImage").AddComponent<Animator>() };
         worldsController.lockAnimation = new[] { worldsController.lockInfo[0].AddComponent<Animation>() };
