@@ -31,9 +31,12 @@ public abstract class SceneTest
         EngineLoop.Reset();
     }
 
-    // Runs the class's static initializers again, as a new start of the program would
+    // Clears the class's static fields and runs its static initializers again, as a new start of the program would
     static void Reinitialize(Type type)
     {
+        foreach (System.Reflection.FieldInfo field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            if (!field.IsLiteral)
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
         System.Reflection.Emit.DynamicMethod method = new System.Reflection.Emit.DynamicMethod("Reinitialize", null, Type.EmptyTypes, type.Module, true);
         System.Reflection.Emit.ILGenerator il = method.GetILGenerator();
         il.Emit(System.Reflection.Emit.OpCodes.Call, type.TypeInitializer);

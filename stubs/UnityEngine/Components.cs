@@ -4,13 +4,11 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         public float normalizedTime { get; internal set; }
-        public int fullPathHash { get; internal set; }
     }
 
     /// <summary>Every state lasts one second; time counts from Play or from the object being shown.</summary>
     public class Animator : Behaviour
     {
-        int stateHash;
         double startTime = EngineLoop.now;
 
         // 32-bit FNV-1a over the UTF-16 code units.
@@ -30,25 +28,18 @@ namespace UnityEngine
 
         public void Play(int stateNameHash, int layer, float normalizedTime)
         {
-            stateHash = stateNameHash;
             startTime = EngineLoop.now - normalizedTime;
         }
 
         internal void Restart() => startTime = EngineLoop.now;
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) =>
-            new AnimatorStateInfo { normalizedTime = (float)(EngineLoop.now - startTime), fullPathHash = stateHash };
+            new AnimatorStateInfo { normalizedTime = (float)(EngineLoop.now - startTime) };
     }
 
     public class Animation : Behaviour
     {
-        public bool isPlaying { get; private set; }
-
-        public bool Play()
-        {
-            isPlaying = true;
-            return true;
-        }
+        public bool Play() => true;
     }
 
     public class AudioSource : Behaviour

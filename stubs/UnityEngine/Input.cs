@@ -5,7 +5,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
     }
@@ -22,7 +21,7 @@ namespace UnityEngine
         /// <summary>Stand-in extra: for the next frame only, one touch ends at that screen position.</summary>
         public static void Tap(Vector2 screenPosition)
         {
-            touch = new Touch { fingerId = 0, position = screenPosition, phase = TouchPhase.Ended };
+            touch = new Touch { position = screenPosition, phase = TouchPhase.Ended };
             tapped = true;
             mousePosition = screenPosition;
         }

@@ -11,12 +11,7 @@ namespace UnityEngine
     public sealed class SerializeFieldAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public sealed class SpaceAttribute : Attribute
-    {
-        public readonly float height;
-        public SpaceAttribute() { height = 8f; }
-        public SpaceAttribute(float height) { this.height = height; }
-    }
+    public sealed class SpaceAttribute : Attribute { }
 
     public class Object
     {
@@ -57,8 +52,8 @@ namespace UnityEngine
 
         static void StopCoroutinesBelow(Transform t)
         {
-            foreach (var c in t.gameObject.components)
-                if (c is MonoBehaviour mb) mb.StopAllCoroutines();
+            foreach (var co in EngineLoop.coroutines)
+                if (co.owner.gameObject == t.gameObject) co.done = true;
             foreach (var child in t.children) StopCoroutinesBelow(child);
         }
 
@@ -187,12 +182,6 @@ namespace UnityEngine
             co.Advance();
             return co;
         }
-
-        public void StopAllCoroutines()
-        {
-            foreach (var co in EngineLoop.coroutines)
-                if (co.owner == this) co.done = true;
-        }
     }
 
     public class Transform : Component
@@ -213,10 +202,6 @@ namespace UnityEngine
                 value?.children.Add(this);
             }
         }
-
-        public int childCount => children.Count;
-
-        public Transform GetChild(int index) => children[index];
 
         public Transform Find(string path)
         {

@@ -61,12 +61,7 @@ namespace UnityEngine
             Values.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
         public static void SetInt(string key, int value) => Values[key] = value;
 
-        public static string GetString(string key) => GetString(key, "");
-        public static string GetString(string key, string defaultValue) =>
-            Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
-        public static void SetString(string key, string value) => Values[key] = value;
-
-        public static bool HasKey(string key) => Values.ContainsKey(key);
+        public static string GetString(string key) => Values.TryGetValue(key, out var v) && v is string s ? s : "";
 
         public static void DeleteAll() => Values.Clear();
 

@@ -7,8 +7,6 @@ namespace UnityEngine.UI
     }
 
     public class RawImage : Behaviour { }
-
-    public class Button : Behaviour { }
 }
 
 namespace UnityEngine.SceneManagement
