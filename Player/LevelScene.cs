@@ -116,9 +116,8 @@ public class LevelScene
                     return false;
                 UnityEngine.Input.Tap(target != null ? target.transform.position : new Vector3(-100, -100));
                 break;
-            case "wait" when words.Length == 2 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float seconds) && seconds >= 0:
-                EngineLoop.Run(seconds);
-                return true;
+            case "wait":
+                return Wait(words);
             case "pause" when words.Length == 1:
                 controller.PauseButton();
                 break;
@@ -135,6 +134,17 @@ public class LevelScene
                 return false;
         }
         EngineLoop.Frame();
+        return true;
+    }
+
+    /// <summary>
+    /// `wait <seconds>`: lets that much game time pass; false when the seconds are not a number.
+    /// </summary>
+    internal static bool Wait(string[] words)
+    {
+        if (words.Length != 2 || !float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float seconds) || seconds < 0)
+            return false;
+        EngineLoop.Run(seconds);
         return true;
     }
 

@@ -72,9 +72,9 @@ public class MenuScene
     public bool Command(string line)
     {
         string[] words = line.Trim().Split(' ', 2);
-        if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float seconds) && seconds >= 0)
-            EngineLoop.Run(seconds);
-        else if (words[0] == "banner" && words.Length == 2)
+        if (words[0] == "wait")
+            return LevelScene.Wait(words);
+        if (words[0] == "banner" && words.Length == 2)
             adManager.gameObject.SendMessage("BannerLoadedMessageFromAndroid", words[1]);
         else if (words[0] == "play" && words.Length == 1)
             worldsController.ClickSoundPlay();
