@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Builds the world menu of the menu scene, with its sound manager and the ad manager with what
-/// it lays out.
+/// it lays out. The world is the one (1 or 2) that the player comes back from.
 /// </summary>
 public class MenuScene
 {
@@ -13,8 +13,11 @@ public class MenuScene
     public SoundManager soundManager;
     string soundsPlayed = "";
 
-    public MenuScene()
+    public MenuScene(int world = 1)
     {
+        // As a level leaves it when the player goes back to the world menu
+        GeneralSettings.currentWorld = world - 1;
+
         GameObject soundObject = new GameObject("SoundManager");
         soundObject.SetActive(false);
         soundManager = soundObject.AddComponent<SoundManager>();

@@ -10,13 +10,14 @@ public static class Program
 
     public static int Main(string[] args)
     {
-        int number = 0;
+        int number = 0, world = 1;
         bool timeAttack = args.Length == 3 && args[2] == "ta";
         bool level = args.Length >= 2 && args[0] == "level" && int.TryParse(args[1], out number) && number >= 1 && number <= 10
             && (args.Length == 2 || timeAttack && number >= 2);
-        if (!level && !(args.Length == 1 && args[0] == "menu"))
+        bool menu = args.Length >= 1 && args[0] == "menu" && (args.Length == 1 || args.Length == 2 && int.TryParse(args[1], out world) && world >= 1 && world <= 2);
+        if (!level && !menu)
         {
-            Console.WriteLine("usage: Player level <1-10> [ta] | Player menu   (ta for levels 2-10)");
+            Console.WriteLine("usage: Player level <1-10> [ta] | Player menu [1-2]   (ta for levels 2-10; the menu's world is the one you come back from)");
             return 2;
         }
 
@@ -31,7 +32,7 @@ public static class Program
         }
         else
         {
-            MenuScene scene = new MenuScene();
+            MenuScene scene = new MenuScene(world);
             (command, screen, usage) = (scene.Command, scene.Screen, MenuUsage);
         }
 

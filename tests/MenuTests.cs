@@ -27,9 +27,14 @@ public class MenuTests : SceneTest
         Assert.Equal(unlocks ? 1 : 0, PlayerPrefs.GetInt("worldTwoUnlocked"));
         Assert.Equal(unlocks, scene.Screen().Contains("LevelUnlockSound"));
 
+        // Back from world two, with stars won there: its total is summed, and scrolled to once unlocked
+        PlayerPrefs.SetInt("world2StarsWonInLevel3", 3);
         Restart();
-        scene = new MenuScene();
+        scene = new MenuScene(2);
         Assert.Equal(!unlocks, scene.worldsController.lockInfo[0].activeSelf);
+        Assert.Equal("3/50", scene.worldsController.starsInWorlds.worldTwoStars.text);
+        Assert.Equal(3, PlayerPrefs.GetInt("starsInWorldTwo"));
+        Assert.Equal(unlocks ? -800f : 0f, scene.worldsController.scrollTransform.anchoredPosition.x);
     }
 
     [Fact]
