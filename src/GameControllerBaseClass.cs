@@ -183,6 +183,8 @@ public abstract class GameControllerBaseClass : MonoBehaviour
 
     public void PauseButton()
     {
+        if (!Variables.startGame)                                  // Not started, already paused or won
+            return;
         Variables.startGame = false;
         Variables.pauseOn = true;
         menuManager.ShowMenu(menus.pauseMenu);
@@ -195,19 +197,22 @@ public abstract class GameControllerBaseClass : MonoBehaviour
     }
 
     /// <summary>
-    /// Marks one of the listed objects for the hint price, or offers coins for a video.
+    /// Marks one of the listed objects for the hint price, or offers coins for a video. Coins are
+    /// only taken for a new mark.
     /// </summary>
     public void HintButton()
     {
+        if (!Variables.startGame)
+            return;
         if (GeneralSettings.coins >= hintPrice)
         {
-            GeneralSettings.coins -= hintPrice;
-            PlayerPrefs.SetInt("coins", GeneralSettings.coins);
-            PlayerPrefs.Save();
             // Only the listed objects that are not found yet have their collider enabled
             GameObject listed = hiddenObjectsInThisGame.FirstOrDefault(o => o.GetComponent<Collider2D>().enabled);
-            if (listed != null)
+            if (listed != null && !hint.activeSelf)
             {
+                GeneralSettings.coins -= hintPrice;
+                PlayerPrefs.SetInt("coins", GeneralSettings.coins);
+                PlayerPrefs.Save();
                 hint.transform.position = listed.transform.position;
                 hint.SetActive(true);
             }

@@ -21,9 +21,9 @@ public class GameControllerLevel10 : GameControllerBaseClass {
         }
         else if (GeneralSettings.world2CurrentLevel == 9) {
             // Seeds the display before the countdown's first tick so it does not show a stale
-            // value. With minutes at 2 this renders "02:30"; the seconds are fixed at 30 here,
-            // whatever the countdown itself starts from.
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            // value. With minutes at 2 and seconds at 30 this renders "02:30", where the countdown
+            // itself starts from.
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

@@ -20,9 +20,9 @@ public class GameControllerLevel2 : GameControllerBaseClass {
             StartCoroutine(Playtimer());
         }
         else if (GeneralSettings.currentLevel == 2) {
-            // Puts an initial value on screen before the countdown ticks. The seconds field is
-            // fixed at 30, so with minutes 1 it reads "01:30".
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            // Puts an initial value on screen before the countdown ticks, so with minutes 1 and
+            // seconds 30 it reads "01:30".
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

@@ -19,9 +19,9 @@ public class GameControllerLevel3 : GameControllerBaseClass {
             StartCoroutine(Playtimer());
         }
         else if (GeneralSettings.currentLevel == 4) {
-            // Shows a starting time before the countdown runs. Seconds are hard-set to 30, so with
-            // minutes 0 the text is "00:30".
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            // Shows a starting time before the countdown runs, so with minutes 0 and seconds 30
+            // the text is "00:30".
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

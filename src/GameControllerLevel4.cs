@@ -17,10 +17,10 @@ public class GameControllerLevel4 : GameControllerBaseClass
             StartCoroutine(Playtimer());
         else if (GeneralSettings.currentLevel == 6)
         {
-            // Shows the starting value before the first countdown tick, with the seconds fixed at
-            // 30 and the minutes field as it stands, both padded to two digits, so a minutes value
-            // of 2 reads "02:30".
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            // Shows the starting value before the first countdown tick, with the minutes and
+            // seconds fields as they stand, both padded to two digits, so 2 and 30
+            // read "02:30".
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

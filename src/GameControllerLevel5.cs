@@ -19,7 +19,7 @@ public class GameControllerLevel5 : GameControllerBaseClass
         else if (GeneralSettings.currentLevel == 8)
         {
             // Shows the starting time before the countdown's first tick.
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

@@ -19,7 +19,7 @@ public class GameControllerLevel6 : GameControllerBaseClass
         else if (GeneralSettings.world2CurrentLevel == 1)
         {
             // Shows the starting time before the countdown's first tick.
-            timeText.text = string.Format("{0:00}:{1:00}", minutes, 30);
+            timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
         }
     }

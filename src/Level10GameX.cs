@@ -146,6 +146,8 @@ public class Level10GameX : MonoBehaviour
                         {
                             keys.Remove(GeneralSettings.keysToNotRepeatLevelTen[i]);
                         }
+                        // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                        if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelTen.Clear(); }
                     }
                 }
 

@@ -122,6 +122,8 @@ public class Level1GameX : MonoBehaviour
                 {
                     keys.Remove(GeneralSettings.keysToNotRepeatLevelOne[i]);
                 }
+                // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelOne.Clear(); }
             }
         }
 

@@ -160,6 +160,8 @@ public class Level2GameX : MonoBehaviour
                     {
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelTwo[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelTwo.Clear(); }
                 }
             }
 

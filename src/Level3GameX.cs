@@ -124,6 +124,8 @@ public class Level3GameX : MonoBehaviour
                     {
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelThree[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelThree.Clear(); }
                 }
             }
             // The two carried-over keys are taken out here and appended again after trimming. This

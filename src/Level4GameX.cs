@@ -143,6 +143,8 @@ public class Level4GameX : MonoBehaviour
                     {
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelFour[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelFour.Clear(); }
                 }
             }
 

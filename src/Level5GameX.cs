@@ -126,6 +126,8 @@ public class Level5GameX : MonoBehaviour
                         //remove all objects
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelFive[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelFive.Clear(); }
                 }
 
             }

@@ -155,6 +155,8 @@ public class Level6GameX : MonoBehaviour
                     {
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelSix[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelSix.Clear(); }
                 }
             }
 

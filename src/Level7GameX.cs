@@ -134,6 +134,8 @@ public class Level7GameX : MonoBehaviour
                     // out of the pool before trimming.
                     for (int i = 0; i < GeneralSettings.keysToNotRepeatLevelSeven.Count; ++i)
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelSeven[i]);
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelSeven.Clear(); }
                 }
             }
             if (GeneralSettings.keysToRepeatLevelSeven.Count != 0)

@@ -134,6 +134,8 @@ public class Level8GameX : MonoBehaviour
                 {
                     for (int i = 0; i < GeneralSettings.keysToNotRepeatLevelEight.Count; i++)
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelEight[i]);
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelEight.Clear(); }
                 }
             }
 

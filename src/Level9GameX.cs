@@ -126,6 +126,8 @@ public class Level9GameX : MonoBehaviour {
                         // not drawn again.
                         keys.Remove(GeneralSettings.keysToNotRepeatLevelNine[i]);
                     }
+                    // Rounds left unfinished fill this list too: with fewer than a full round left, every object comes back
+                    if (keys.Count < 12) { keys = new List<string>(gameController.hiddenObjectsDictionary.Keys); GeneralSettings.keysToNotRepeatLevelNine.Clear(); }
                 }
             }
             //Remove 2 keys that should not repeat anymore

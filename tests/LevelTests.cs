@@ -38,11 +38,12 @@ public class LevelTests : SceneTest
         Assert.Equal("00:30", scene.controller.timeText.text);
         Assert.False(scene.controller.menus.highScoreMenu.activeSelf);
 
-        Do(scene, "wait 32");
+        Do(scene, "wait 30.5", "pause", "resume", "wait 1.5");     // A pause after the end pays nothing more
 
         Assert.Equal("00:00", scene.controller.timeText.text);
         Assert.True(scene.controller.menus.highScoreMenu.activeSelf);
         Assert.Equal(30000, PlayerPrefs.GetInt("pointsInLevelSevenTA"));
+        Assert.Equal(GeneralSettings.coinsAddedOnEndOfLevel, PlayerPrefs.GetInt("coins"));
         Assert.Equal(0, PlayerPrefs.GetInt("pointsInLevelSeven"));
         Assert.Equal(1, GeneralSettings.world2GameNumberInLevel[(int)Enums.WorldTwoLevels.LEVEL_7_TA]);
     }
@@ -85,12 +86,14 @@ public class LevelTests : SceneTest
     [Fact]
     public void HintMarksAListedObjectForItsPrice()
     {
-        GeneralSettings.coins = 100;
-        LevelScene scene = Load(5);
+        GeneralSettings.coins = 130;
+        LevelScene scene = new LevelScene(5, false);
+        Do(scene, "hint", "wait 1.1");     // Before the round starts nothing is listed
+        Assert.Equal(130, GeneralSettings.coins);
 
-        Do(scene, "hint");
+        Do(scene, "hint", "hint");         // The second press has the same mark to show
 
-        Assert.Equal(40, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(70, PlayerPrefs.GetInt("coins"));
         Assert.True(scene.controller.hint.activeSelf);
         GameObject marked = scene.objects.Single(o => o.transform.position.x == scene.controller.hint.transform.position.x);
         Assert.Contains(marked.GetComponent<HiddenObject>().hiddenObjectName, Listed(scene));

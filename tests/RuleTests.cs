@@ -29,7 +29,9 @@ public class RuleTests : SceneTest
         Assert.Subset(second.ToHashSet(), carried.ToHashSet());
         Assert.Empty(second.Except(carried).Intersect(first));
         WinRound(scene, 6);
-        Assert.Equal(8, InPlay(Load(8)).Count);
+        // Round 3 left unfinished again and again still has its 8 objects
+        for (int i = 0; i < 6; i++)
+            Assert.Equal(8, InPlay(Load(8)).Count);
     }
 
     [Theory]
