@@ -14,8 +14,8 @@ public class AdManager : MonoBehaviour {
     public RectTransform exitBtnSettingsMenu;
     public RectTransform crossPromo;
 
-    private Vector3 tempVector = new Vector3(0.8f, 0.8f, 0.8f);
-    private Vector2 tempVector2 = new Vector2(0, -65f);
+    private Vector3 bannerScale = new Vector3(0.8f, 0.8f, 0.8f);
+    private Vector2 bannerLevelMenuPosition = new Vector2(0, -65f);
 
     /// <summary>
     /// Receives the banner state as the string "true" or something else. Any other value counts as
@@ -24,12 +24,12 @@ public class AdManager : MonoBehaviour {
     public void BannerLoadedMessageFromAndroid(string bannerLoaded) {
         if (bannerLoaded.Equals ("true")) {
             //Set parameters for the screen with banner
-            logo.transform.localScale = tempVector;
-            worldMenu.transform.localScale = tempVector;
-            levelMenu_1.transform.localScale = tempVector;
-            levelMenu_2.transform.localScale = tempVector;
-            rectLevel_1.anchoredPosition = tempVector2;
-            rectLevel_2.anchoredPosition = tempVector2;
+            logo.transform.localScale = bannerScale;
+            worldMenu.transform.localScale = bannerScale;
+            levelMenu_1.transform.localScale = bannerScale;
+            levelMenu_2.transform.localScale = bannerScale;
+            rectLevel_1.anchoredPosition = bannerLevelMenuPosition;
+            rectLevel_2.anchoredPosition = bannerLevelMenuPosition;
             exitBtnSubMenu.anchoredPosition = exitBtnLngMenu.anchoredPosition = exitBtnSettingsMenu.anchoredPosition = new Vector2(50f, -200f);
             crossPromo.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             crossPromo.anchoredPosition = new Vector2 (640f, -120f);

@@ -5,10 +5,6 @@ using UnityEngine.SceneManagement;
 
 public class GameControllerLevel1 : GameControllerBaseClass
 {
-    /// <summary>
-    /// Shared across all instances of this controller because it is static.
-    /// </summary>
-    static Dictionary<string, int> db;
     protected override void StartGame()
     {      
         // Starting the level begins the play timer as a coroutine on this component, so it stops
@@ -29,7 +25,7 @@ public class GameControllerLevel1 : GameControllerBaseClass
         Variables.pauseOn = false;
         // The timer is restarted here only when the current level index is 0; on other levels the
         // flags are reset but the timer coroutine is not started.
-        if(GeneralSettings.currentLevel == 0)
+        if(GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_1)
             StartCoroutine(Playtimer());
     }
 

@@ -16,10 +16,10 @@ public class GameControllerLevel10 : GameControllerBaseClass {
     /// the level then runs with no timer.
     /// </summary>
     protected override void StartGame() {
-        if (GeneralSettings.world2CurrentLevel == 8) {            
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10) {            
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 9) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10_TA) {
             // Seeds the display before the countdown's first tick so it does not show a stale
             // value. With minutes at 2 and seconds at 30 this renders "02:30", where the countdown
             // itself starts from.
@@ -46,10 +46,10 @@ public class GameControllerLevel10 : GameControllerBaseClass {
         Variables.pauseOn = false;
         
         // This branch must match StartGame's, or resuming would switch to the other timer kind.
-        if (GeneralSettings.world2CurrentLevel == 8) {
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 9) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10_TA) {
             StartCoroutine(CountdownTimer());
         }
     }
@@ -207,10 +207,10 @@ public class GameControllerLevel10 : GameControllerBaseClass {
     /// returns, using the same stage rule as StartGame.
     /// </summary>
     protected override void VideoForCoinsNo() {
-        if (GeneralSettings.world2CurrentLevel == 8) {            
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10) {            
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 9) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_10_TA) {
             StartCoroutine(CountdownTimer());
         }
         // The gameplay menu is shown after the timer starts again.

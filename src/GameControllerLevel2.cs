@@ -16,10 +16,10 @@ public class GameControllerLevel2 : GameControllerBaseClass {
     /// </summary>
     protected override void StartGame()
     {
-        if (GeneralSettings.currentLevel == 1) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 2) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2_TA) {
             // Puts an initial value on screen before the countdown ticks, so with minutes 1 and
             // seconds 30 it reads "01:30".
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -46,10 +46,10 @@ public class GameControllerLevel2 : GameControllerBaseClass {
         
         // Keep this in step with StartGame so a stage always resumes with the same kind of timer
         // it began with.
-        if (GeneralSettings.currentLevel == 1) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 2) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2_TA) {
             StartCoroutine(CountdownTimer());
         }
     }
@@ -206,10 +206,10 @@ public class GameControllerLevel2 : GameControllerBaseClass {
     /// the same 1/2 rule, then returns to the gameplay menu.
     /// </summary>
     protected override void VideoForCoinsNo() {
-        if (GeneralSettings.currentLevel == 1) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 2) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_2_TA) {
             StartCoroutine(CountdownTimer());
         }
         // The gameplay menu is shown only after the timer coroutine has started.

@@ -15,10 +15,10 @@ public class GameControllerLevel3 : GameControllerBaseClass {
     /// </summary>
     protected override void StartGame()
     {
-        if (GeneralSettings.currentLevel == 3) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 4) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3_TA) {
             // Shows a starting time before the countdown runs, so with minutes 0 and seconds 30
             // the text is "00:30".
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -43,10 +43,10 @@ public class GameControllerLevel3 : GameControllerBaseClass {
         Variables.pauseOn = false;
         
         // Mirrors the stage test in StartGame. Both must agree on which stage uses which timer.
-        if (GeneralSettings.currentLevel == 3) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 4) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3_TA) {
             StartCoroutine(CountdownTimer());
         }
     }
@@ -203,10 +203,10 @@ public class GameControllerLevel3 : GameControllerBaseClass {
     /// values as StartGame, then shows the gameplay menu.
     /// </summary>
     protected override void VideoForCoinsNo() {
-        if (GeneralSettings.currentLevel == 3) {
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 4) {
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_3_TA) {
             StartCoroutine(CountdownTimer());
         }
         menuManager.ShowMenu(menus.gamePlayMenu);

@@ -8,14 +8,13 @@ using UsefulKit;
 
 public class GameControllerLevel4 : GameControllerBaseClass 
 {
-    static Dictionary<string, int> df;
     protected override void StartGame()
     {
-        // Level 5 counts play time up and level 6 counts down, whatever the class name suggests;
-        // other levels start no timer here.
-        if (GeneralSettings.currentLevel == 5)
+        // Level 4 counts play time up and its time attack counts down; other stages start no
+        // timer here.
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4)
             StartCoroutine(Playtimer());
-        else if (GeneralSettings.currentLevel == 6)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4_TA)
         {
             // Shows the starting value before the first countdown tick, with the minutes and
             // seconds fields as they stand, both padded to two digits, so 2 and 30
@@ -40,10 +39,10 @@ public class GameControllerLevel4 : GameControllerBaseClass
         // running and unpaused.
         Variables.startGame = true;
         Variables.pauseOn = false;
-        // Only levels 5 and 6 have a timer; on any other level play resumes with no timer running.
-        if (GeneralSettings.currentLevel == 5)
+        // Only level 4 and its time attack have a timer; on any other stage play resumes with no timer running.
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4)
             StartCoroutine(Playtimer());
-        else if (GeneralSettings.currentLevel == 6)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4_TA)
             StartCoroutine(CountdownTimer());
         
     }
@@ -207,10 +206,10 @@ public class GameControllerLevel4 : GameControllerBaseClass
     protected override void VideoForCoinsNo()
     {
 
-        if (GeneralSettings.currentLevel == 5)
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4)
             StartCoroutine(Playtimer());
 
-        else if (GeneralSettings.currentLevel == 6)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_4_TA)
             StartCoroutine(CountdownTimer());
 
         // The gameplay menu is shown after the timer starts on every level, including those that

@@ -12,11 +12,11 @@ public class GameControllerLevel5 : GameControllerBaseClass
 {
     protected override void StartGame()
     {
-        if (GeneralSettings.currentLevel == 7)
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 8)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5_TA)
         {
             // Shows the starting time before the countdown's first tick.
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -38,11 +38,11 @@ public class GameControllerLevel5 : GameControllerBaseClass
         Variables.startGame = true;
         Variables.pauseOn = false;
 
-        if (GeneralSettings.currentLevel == 7)
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 8)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5_TA)
         {
             StartCoroutine(CountdownTimer());
         }
@@ -188,11 +188,11 @@ public class GameControllerLevel5 : GameControllerBaseClass
     /// </summary>
     protected override void VideoForCoinsNo()
     {
-        if (GeneralSettings.currentLevel == 7)
+        if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.currentLevel == 8)
+        else if (GeneralSettings.currentLevel == (int)Enums.WorldOneLevels.LEVEL_5_TA)
         {
             StartCoroutine(CountdownTimer());
         }

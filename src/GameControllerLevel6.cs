@@ -12,11 +12,11 @@ public class GameControllerLevel6 : GameControllerBaseClass
 {
     protected override void StartGame()
     {
-        if (GeneralSettings.world2CurrentLevel == 0)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 1)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6_TA)
         {
             // Shows the starting time before the countdown's first tick.
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -38,11 +38,11 @@ public class GameControllerLevel6 : GameControllerBaseClass
         Variables.startGame = true;
         Variables.pauseOn = false;
 
-        if (GeneralSettings.world2CurrentLevel == 0)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 1)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6_TA)
         {
             StartCoroutine(CountdownTimer());
         }
@@ -194,11 +194,11 @@ public class GameControllerLevel6 : GameControllerBaseClass
     /// </summary>
     protected override void VideoForCoinsNo()
     {
-        if (GeneralSettings.world2CurrentLevel == 0)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 1)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_6_TA)
         {
             StartCoroutine(CountdownTimer());
         }

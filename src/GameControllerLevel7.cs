@@ -12,11 +12,11 @@ public class GameControllerLevel7 : GameControllerBaseClass
 {
     protected override void StartGame()
     {
-        if (GeneralSettings.world2CurrentLevel == 2)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 3)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7_TA)
         {
             // Shows the starting time before the countdown's first tick.
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -38,11 +38,11 @@ public class GameControllerLevel7 : GameControllerBaseClass
         Variables.startGame = true;
         Variables.pauseOn = false;
 
-        if (GeneralSettings.world2CurrentLevel == 2)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 3)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7_TA)
         {
             StartCoroutine(CountdownTimer());
         }
@@ -188,11 +188,11 @@ public class GameControllerLevel7 : GameControllerBaseClass
     /// </summary>
     protected override void VideoForCoinsNo()
     {
-        if (GeneralSettings.world2CurrentLevel == 2)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 3)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_7_TA)
         {
             StartCoroutine(CountdownTimer());
         }

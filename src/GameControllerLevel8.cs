@@ -12,11 +12,11 @@ public class GameControllerLevel8 : GameControllerBaseClass
 {
     protected override void StartGame()
     {
-        if (GeneralSettings.world2CurrentLevel == 4)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 5)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8_TA)
         {
             // Shows the starting time before the countdown's first tick.
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
@@ -38,11 +38,11 @@ public class GameControllerLevel8 : GameControllerBaseClass
         Variables.startGame = true;
         Variables.pauseOn = false;
 
-        if (GeneralSettings.world2CurrentLevel == 4)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 5)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8_TA)
         {
             StartCoroutine(CountdownTimer());
         }
@@ -194,11 +194,11 @@ public class GameControllerLevel8 : GameControllerBaseClass
     /// </summary>
     protected override void VideoForCoinsNo()
     {
-        if (GeneralSettings.world2CurrentLevel == 4)
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8)
         {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 5)
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_8_TA)
         {
             StartCoroutine(CountdownTimer());
         }

@@ -10,10 +10,10 @@ using UnityEngine.UI;
 /// </summary>
 public class GameControllerLevel9 : GameControllerBaseClass {
     protected override void StartGame() {
-        if (GeneralSettings.world2CurrentLevel == 6) {
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 7) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9_TA) {
             // Shows the starting time before the countdown's first tick.
             timeText.text = string.Format("{0:00}:{1:00}", minutes, seconds);
             StartCoroutine(CountdownTimer());
@@ -32,10 +32,10 @@ public class GameControllerLevel9 : GameControllerBaseClass {
         Variables.startGame = true;
         Variables.pauseOn = false;
 
-        if (GeneralSettings.world2CurrentLevel == 6) {
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 7) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9_TA) {
             StartCoroutine(CountdownTimer());
         }
     }
@@ -182,10 +182,10 @@ public class GameControllerLevel9 : GameControllerBaseClass {
     /// The player declined the video offer: the stage's timer starts again and gameplay returns.
     /// </summary>
     protected override void VideoForCoinsNo() {
-        if (GeneralSettings.world2CurrentLevel == 6) {
+        if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9) {
             StartCoroutine(Playtimer());
         }
-        else if (GeneralSettings.world2CurrentLevel == 7) {
+        else if (GeneralSettings.world2CurrentLevel == (int)Enums.WorldTwoLevels.LEVEL_9_TA) {
             StartCoroutine(CountdownTimer());
         }
 

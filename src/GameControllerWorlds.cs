@@ -177,7 +177,7 @@ public class GameControllerWorlds : MonoBehaviour
     {
         switch (world)
         {
-            case 1:
+            case (int) Enums.Worlds.WORLD_TWO:
                 PlayerPrefs.SetInt("worldTwoUnlocked", Variables.isWorldUnlocked[world]);
                 break;
         }
