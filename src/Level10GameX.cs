@@ -316,23 +316,17 @@ public class Level10GameX : MonoBehaviour
             if (GeneralSettings.world2CurrentLevel == (int) levelTen)
             {
                 // The first two shown keys are carried into the next round as repeats.
-                List<string> afterFourObjects = new List<string>();
-                afterFourObjects.Add(keys[0]);
-                afterFourObjects.Add(keys[1]);
-
-                GeneralSettings.keysToRepeatLevelTen = afterFourObjects;
-                // tempKeys refers to the same list as keys, so this removal also shortens keys.
-                List<string> tempKeys = keys;
+                GeneralSettings.keysToRepeatLevelTen = new List<string> { keys[0], keys[1] };
                 for (int i = 0; i < GeneralSettings.keysToRepeatLevelTen.Count; i++)
                 {
-                    tempKeys.Remove(GeneralSettings.keysToRepeatLevelTen[i]);
+                    keys.Remove(GeneralSettings.keysToRepeatLevelTen[i]);
                 }
 
-                for (int i = 0; i < tempKeys.Count; i++)
+                for (int i = 0; i < keys.Count; i++)
                 {
                     // All remaining keys of this round are added to the exclusion list for
                     // following rounds.
-                    GeneralSettings.keysToNotRepeatLevelTen.Add(tempKeys[i]);
+                    GeneralSettings.keysToNotRepeatLevelTen.Add(keys[i]);
                 }
             }
 

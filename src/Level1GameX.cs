@@ -263,29 +263,20 @@ public class Level1GameX : MonoBehaviour
         }
         
         // The first two keys of this round become the carry-over items for the next round.
-        List<string> newKeysToRepeat = new List<string>
-        {
-            keys[0],
-            keys[1]
-        };
+        GeneralSettings.keysToRepeatLevelOne = new List<string> { keys[0], keys[1] };
 
-        GeneralSettings.keysToRepeatLevelOne = newKeysToRepeat;                                         
-
-        // tempKeys refers to the same list as keys, so the removals below also shrink keys.
-        List<string> tempKeys = keys;
-
-        // Se sterg din temporary list, numai cheile elementelor ce ar trebui reaperate
+        // Se sterg din lista keys, numai cheile elementelor ce ar trebui reaperate
         for (int i = 0; i < GeneralSettings.keysToRepeatLevelOne.Count; i++)
         {
-            tempKeys.Remove(GeneralSettings.keysToRepeatLevelOne[i]);
+            keys.Remove(GeneralSettings.keysToRepeatLevelOne[i]);
         }
 
         // Se adauga cheile elementelor ce trebuiesc adaugate in nivelul urmator
-        for (int i = 0; i < tempKeys.Count; i++)                    
+        for (int i = 0; i < keys.Count; i++)                    
         {
             // Every non-repeated key of this round is recorded so later rounds skip it as a fresh
             // pick.
-            GeneralSettings.keysToNotRepeatLevelOne.Add(tempKeys[i]);
+            GeneralSettings.keysToNotRepeatLevelOne.Add(keys[i]);
         }
     }
 

@@ -368,39 +368,25 @@ public class Level2GameX : MonoBehaviour
             /*
              LIST OF STRING TO REPEAT WHEN USER FAILS
             */
-            List<string> tempList = new List<string>();
-            /*
-             ADDING ITEMS TO REPEAT
-            */
-            tempList.Add(keys[0]);
             // The first two objects are remembered as the repeat list. If this round is not won,
             // the next run of the same game number brings them back.
-            tempList.Add(keys[1]);
-
+            GeneralSettings.keysToRepeatLevelTwo = new List<string> { keys[0], keys[1] };
             /*
-            SETING KEYS TO REPEAT
-            */
-            GeneralSettings.keysToRepeatLevelTwo = tempList;
-            /*
-             CRATING TEMP KEYS
-            */
-            List<string> tempKeys = keys;
-            /*
-             REMOVING KEYS TO REPEAT FROM TEMP KEYS
+             REMOVING KEYS TO REPEAT FROM KEYS
             */
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelTwo.Count; i++)
             {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelTwo[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelTwo[i]);
             }
 
             /*
              SETING KEYS TO NOT REPEAT
             */
-            for (int i = 0; i < tempKeys.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
                 // The other objects of this round are added to the not-repeat list, so later games
                 // skip them until the list is reset.
-                GeneralSettings.keysToNotRepeatLevelTwo.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelTwo.Add(keys[i]);
             }
         }
 

@@ -277,22 +277,16 @@ public class Level3GameX : MonoBehaviour
         if (GeneralSettings.currentLevel == (int)levelThree)
         {
             // The first two keys of this round are stored as the repeats for the next round.
-            List<string> tempList = new List<string>();
-            tempList.Add(keys[0]);
-            tempList.Add(keys[1]);
-            GeneralSettings.keysToRepeatLevelThree = tempList;
-            // tempKeys refers to the same list as keys. Removing the repeats here also removes
-            // them from keys.
-            List<string> tempKeys = keys;
+            GeneralSettings.keysToRepeatLevelThree = new List<string> { keys[0], keys[1] };
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelThree.Count; i++)
             {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelThree[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelThree[i]);
             }
             // Every other key in this round is added to the exclusion list, so the next round will
             // not pick it as a fresh key.
-            for (int i = 0; i < tempKeys.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                GeneralSettings.keysToNotRepeatLevelThree.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelThree.Add(keys[i]);
             }
         }
     }

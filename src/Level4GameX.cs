@@ -307,24 +307,18 @@ public class Level4GameX : MonoBehaviour
         if (GeneralSettings.currentLevel == (int)levelFour)
         {
             // The first two shown keys become the repeats for the next round of this level.
-            List<string> temp = new List<string>();
-            temp.Add(keys[0]);
-            temp.Add(keys[1]);
-
-            GeneralSettings.keysToRepeatLevelFour = temp;
-
-            List<string> tempKeys = keys;
+            GeneralSettings.keysToRepeatLevelFour = new List<string> { keys[0], keys[1] };
 
             // The rest of this round's keys are recorded as used so the next round will not draw
             // them as new keys.
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelFour.Count; i++)
             {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelFour[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelFour[i]);
             }
 
-            for (int i = 0; i < tempKeys.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                GeneralSettings.keysToNotRepeatLevelFour.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelFour.Add(keys[i]);
             }
 
         }

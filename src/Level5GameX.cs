@@ -159,7 +159,7 @@ public class Level5GameX : MonoBehaviour
             #endregion
 
 
-            #region Remove A number % of random objects from hiddenObjects. so we end up with arrayLength equal to our const in GeneralSettings.arrayLenghtByHiddentObjectsName
+            #region Remove A number % of random objects from hiddenObjects. so we end up with the number of objects of this game
             //game number = x , remove y objects from the keys. the x -> y depends in the hidden object you need.
             //always doing for loop from keys.Count - 1 to y;
             if (GeneralSettings.gameNumberInLevel[(int)levelFive] == 1)
@@ -294,34 +294,24 @@ public class Level5GameX : MonoBehaviour
         if (GeneralSettings.currentLevel == (int)levelFive)
         {
             //In level five 2 objects repeat in the next game
-            List<string> listDontRepeatAndNewKeys = new List<string>
-            {
-                keys[0], keys[1]
-           };
-
             // The first two shuffled keys of this round are stored as the objects to carry into
             // the next round. Since the labels show keys[0] to keys[3], the carried objects are
             // two of the four visible ones.
-            GeneralSettings.keysToRepeatLevelFive = listDontRepeatAndNewKeys;
+            GeneralSettings.keysToRepeatLevelFive = new List<string> { keys[0], keys[1] };
 
-            // tempKeys points to the same list as keys, not a copy, so removing the two
-            // carried-over keys below also removes them from keys; nothing after this block reads
-            // keys.
-            List<string> tempKeys = keys;
-
-            //remove repeated objects from tempkeys
+            //remove repeated objects from keys
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelFive.Count; i++)
             {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelFive[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelFive[i]);
             }
-            //tempor = lista de keys from hidden objects sem os objectos previamente repetidosSequenciados
-            //level5-level5TA - add keys to list to not repeat cause these objects are repeat in this game but are not repeat in the next.
-            for (int i = 0; i < tempKeys.Count; i++)
+            //keys = lista de keys from hidden objects sem os objectos previamente repetidosSequenciados
+            //add keys to list to not repeat cause these objects are repeat in this game but are not repeat in the next.
+            for (int i = 0; i < keys.Count; i++)
             {
                 // Every other key of this round is appended to the not-repeat list. The next round
                 // strips them from its candidate keys, so an object only comes back if it was one
                 // of the two carried over.
-                GeneralSettings.keysToNotRepeatLevelFive.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelFive.Add(keys[i]);
             }
         }
         #endregion
@@ -424,7 +414,7 @@ public class Level5GameX : MonoBehaviour
     void SetWinParameters()
     {
         Variables.startGame = false;
-        //3 - Calculate and set points
+        //Calculate and set points
         if (GeneralSettings.currentLevel == (int)levelFive)
         {
             // The game number stops at 6, so after that every round replays the game-6 setup.
@@ -445,7 +435,7 @@ public class Level5GameX : MonoBehaviour
             GeneralSettings.gameNumberInLevel[(int)levelFiveTA] = GeneralSettings.gameNumberInLevel[(int)levelFiveTA];
             PlayerPrefs.SetInt("pointsInLevelFiveTA", GeneralSettings.points[(int)levelFiveTA]);
         }
-        //4.2 - set coins
+        //set coins
         GeneralSettings.coins += GeneralSettings.coinsAddedOnEndOfLevel;
         PlayerPrefs.SetInt("coins", GeneralSettings.coins);
 
@@ -472,15 +462,15 @@ public class Level5GameX : MonoBehaviour
     }
     void FindHiddenObjects()
     {
-        //7.1 - make raycast
+        //make raycast
         result = gameController.RaycastFunct2D(Input.mousePosition);
 
-        //7 - check raycast results
+        //check raycast results
         if (result.Equals("Background"))
         {
             gameController.WrongAnswer();
         }
-        //ignore buttons if its not ondrophide
+        //ignore taps on the buttons
         else if (result.Equals("Buttons") || result.Equals("BuyCoins") || result.Equals("ButtonHint"))
         {
             // Taps on UI buttons neither score nor count as wrong answers.
@@ -497,20 +487,20 @@ public class Level5GameX : MonoBehaviour
                 //comparing raycast result by item array
                 if (gameController.hiddenObjectsInThisGame[i].name.Equals(result))
                 {
-                    //20.1.0 - play animation 
+                    //play animation 
                     gameController.hiddenObjectsInThisGame[i].GetComponentInChildren<Animation>().Play();
-                    //20.1.1 - show bingo
+                    //show bingo
                     SetBingo(result, gameController.hiddenObjectsInThisGame[i]);
 
-                    //21 - disable item collider
+                    //disable item collider
                     gameController.hiddenObjectsInThisGame[i].GetComponent<Collider2D>().enabled = false;
-                    //22 - increase num of hidden object
+                    //increase num of hidden object
                     gameController.numberOfHiddenObjects++;
 
-                    //23 - add score.
+                    //add score.
                     gameController.AddScore(pointsPerObject);
 
-                    //24 - change item sentence to check
+                    //change item sentence to check
                     key = gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().hiddenObjectName;
                     value = gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().translatedWord;
 
@@ -527,7 +517,7 @@ public class Level5GameX : MonoBehaviour
     }
     void SetBingo(string result, GameObject hiddenObject)
     {
-        //20 set bingo, check for pivot first
+        //set bingo, check for pivot first
         pivot = hiddenObject.transform.Find("AnimationHolder/Pivot");
         // The bingo appears at the child "AnimationHolder/Pivot" when the object has one, and
         // otherwise at the object's own position.

@@ -342,20 +342,17 @@ public class Level6GameX : MonoBehaviour
             // player sees them again.
             GeneralSettings.keysToRepeatLevelSix.Add(keys[0]); GeneralSettings.keysToRepeatLevelSix.Add(keys[1]);
 
-            //temporary list
-            List<string> tempKeys = keys;
-
-            //remove repeat keys from temp list
+            //remove repeat keys from keys
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelSix.Count; i++)
             {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelSix[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelSix[i]);
             }
             //save to not repeat keys
-            for (int i = 0; i < tempKeys.Count; i++)
+            for (int i = 0; i < keys.Count; i++)
             {
                 // Appends rather than replaces, so the exclusion list accumulates across games
                 // until game 1 or games 5 and 6 reset it.
-                GeneralSettings.keysToNotRepeatLevelSix.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelSix.Add(keys[i]);
             }
             
         }

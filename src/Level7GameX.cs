@@ -277,22 +277,16 @@ public class Level7GameX : MonoBehaviour
         {
             // Lidando com o preenchimento das variáveis "keysToRepeatLevelSeven" e "keysToNotRepeatLevelSeven"
             // Armazenando os dois primeiros elementos que precisam ser repetidos no caso do usuário perder mais da metade dos problemas
-            List<string> aux = new List<string>();
             // The first two displayed words become the retry words for the next round, replacing
             // whatever list was there.
-            aux.Add(keys[0]);
-            aux.Add(keys[1]);
-            GeneralSettings.keysToRepeatLevelSeven = aux;
-
-            // Referência às palavras atuais
-            List<string> tempKeys = keys;
+            GeneralSettings.keysToRepeatLevelSeven = new List<string> { keys[0], keys[1] };
 
             // Removendo-as das palavras que não devem ser repetidas
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelSeven.Count; ++i)
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelSeven[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelSeven[i]);
             // Adicionando o que não foi removido na lista de palavras que não devem ser repetidas
-            for (int i = 0; i < tempKeys.Count; ++i)
-                GeneralSettings.keysToNotRepeatLevelSeven.Add(tempKeys[i]);
+            for (int i = 0; i < keys.Count; ++i)
+                GeneralSettings.keysToNotRepeatLevelSeven.Add(keys[i]);
         }
 
     }

@@ -272,16 +272,13 @@ public class Level8GameX : MonoBehaviour
         {
             // The first two shown keys carry into the next game. All others are recorded so they
             // are not asked for again in this cycle.
-            GeneralSettings.keysToRepeatLevelEight = new List<string> { keys[0], keys[1] }; ;
+            GeneralSettings.keysToRepeatLevelEight = new List<string> { keys[0], keys[1] };
 
-            // tempKeys refers to the same list as keys, so removing from it also removes from
-            // keys.
-            List<string> tempKeys = keys;
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelEight.Count; i++)
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelEight[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelEight[i]);
 
-            for (int i = 0; i < tempKeys.Count; i++)
-                GeneralSettings.keysToNotRepeatLevelEight.Add(tempKeys[i]);
+            for (int i = 0; i < keys.Count; i++)
+                GeneralSettings.keysToNotRepeatLevelEight.Add(keys[i]);
         }
     }
 

@@ -252,20 +252,16 @@ public class Level9GameX : MonoBehaviour {
         //Specific level configs when a game is done
         if (GeneralSettings.world2CurrentLevel == (int)levelNine) {
             //Setup the keysToRepeatLevelNine list
-            List<string> temp = new List<string>();
             // The first two keys become the repeat pair for the next round.
-            temp.Add(keys[0]);
-            temp.Add(keys[1]);
-            GeneralSettings.keysToRepeatLevelNine = temp;
+            GeneralSettings.keysToRepeatLevelNine = new List<string> { keys[0], keys[1] };
             //Setup the keysToNotRepeatLevelNine list
-            List<string> tempKeys = keys;
             for (int i = 0; i < GeneralSettings.keysToRepeatLevelNine.Count; i++) {
-                tempKeys.Remove(GeneralSettings.keysToRepeatLevelNine[i]);
+                keys.Remove(GeneralSettings.keysToRepeatLevelNine[i]);
             }
-            for (int i = 0; i < tempKeys.Count; i++) {
+            for (int i = 0; i < keys.Count; i++) {
                 // Appends to the existing not-repeat list, so exclusions build up across rounds
                 // until the round-one or round-five reset.
-                GeneralSettings.keysToNotRepeatLevelNine.Add(tempKeys[i]);
+                GeneralSettings.keysToNotRepeatLevelNine.Add(keys[i]);
             }
         }
     }
