@@ -238,7 +238,7 @@ public class Level1GameX : MonoBehaviour
         }
 
         // Cautam care elementele trebuie inlaturate
-        List<string> keysToRemove = (gameController.hiddenObjectsDictionary.Keys).Except(keys).ToList();
+        List<string> keysToRemove = gameController.hiddenObjectsDictionary.Keys.Except(keys).ToList();
 
         // Efectuam operatiunie de inlaturare
         for (int i = 0; i < keysToRemove.Count; i++)

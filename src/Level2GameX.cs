@@ -368,8 +368,8 @@ public class Level2GameX : MonoBehaviour
             /*
              LIST OF STRING TO REPEAT WHEN USER FAILS
             */
-            // The first two objects are remembered as the repeat list. If this round is not won,
-            // the next run of the same game number brings them back.
+            // The first two objects are remembered as the repeat list. The next round brings them
+            // back, won or not, unless it is game 1.
             GeneralSettings.keysToRepeatLevelTwo = new List<string> { keys[0], keys[1] };
             /*
              REMOVING KEYS TO REPEAT FROM KEYS

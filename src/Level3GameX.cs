@@ -93,7 +93,7 @@ public class Level3GameX : MonoBehaviour
             // labels set in Start.
             if (PlayerPrefs.GetString("choosenLanguage") == "_th")
             {
-                gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().translatedWord = ThaiFontAdjuster.Adjust((gameController.hiddenObjectsInThisGame[i]).GetComponent<HiddenObject>().translatedWord);
+                gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().translatedWord = ThaiFontAdjuster.Adjust(gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().translatedWord);
             }
             gameController.hiddenObjectsDictionary.Add(gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().hiddenObjectName, gameController.hiddenObjectsInThisGame[i].GetComponent<HiddenObject>().translatedWord);
         }
@@ -332,28 +332,28 @@ public class Level3GameX : MonoBehaviour
         {
             if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 1)
             {
-                if ((gameController.numberOfHiddenObjects == 4))
+                if (gameController.numberOfHiddenObjects == 4)
                 {
                     SetWinParameters();
                 }
             }
             else if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 2)
             {
-                if ((gameController.numberOfHiddenObjects == 6))
+                if (gameController.numberOfHiddenObjects == 6)
                 {
                     SetWinParameters();
                 }
             }
             else if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 3)
             {
-                if ((gameController.numberOfHiddenObjects == 8))
+                if (gameController.numberOfHiddenObjects == 8)
                 {
                     SetWinParameters();
                 }
             }
             else if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 4)
             {
-                if ((gameController.numberOfHiddenObjects == 10))
+                if (gameController.numberOfHiddenObjects == 10)
                 {
                     SetWinParameters();
 
@@ -361,14 +361,14 @@ public class Level3GameX : MonoBehaviour
             }
             else if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 5)
             {
-                if ((gameController.numberOfHiddenObjects == 12))
+                if (gameController.numberOfHiddenObjects == 12)
                 {
                     SetWinParameters();
                 }
             }
             else if (GeneralSettings.gameNumberInLevel[(int)levelThree] == 6)
             {
-                if ((gameController.numberOfHiddenObjects == 12))
+                if (gameController.numberOfHiddenObjects == 12)
                 {
                     SetWinParameters();
                 }
@@ -378,7 +378,7 @@ public class Level3GameX : MonoBehaviour
         {
             // In time-attack the round ends only when the timer reaches zero, whatever number of
             // objects was found.
-            if ((GeneralSettings.gameNumberInLevel[(int)levelThreeTA] == 1))
+            if (GeneralSettings.gameNumberInLevel[(int)levelThreeTA] == 1)
             {
                 if (gameController.TimeInt == 0)
                 {
